@@ -1,0 +1,24 @@
+using UnityEngine;
+namespace HoHEvent.GeneralEvent
+{
+    /// <summary>
+    /// Clears the playfield via the host's GameManager, which the host must carry or RunEvent
+    /// throws.
+    /// </summary>
+    public class GEClearField : GeneralEvent
+    {
+        public GEClearField() { }
+
+        public override void RunEvent(GameObject a_Host)
+        {
+            GameManager GM;
+            GM = a_Host.GetComponent<GameManager>() as GameManager;
+            GM.ClearPlayfield();
+        }
+
+        public override eEventType getEventType()
+        {
+            return (eEventType.ETGeneralEvent);
+        }
+    }
+}

@@ -1,0 +1,27 @@
+using UnityEngine;
+namespace HoHEvent.GeneralEvent
+{
+    /// <summary>
+    /// Asks the host's GameManager to load an event; the host must carry a GameManager.
+    /// </summary>
+    public class GELoadEvent : GeneralEvent
+    {
+        private string m_Event;
+        public GELoadEvent(string a_Event) 
+        {
+            m_Event = a_Event;
+        }
+
+        public override void RunEvent(GameObject a_Host)
+        {
+            GameManager GM;
+            GM = a_Host.GetComponent<GameManager>() as GameManager;
+            GM.LoadEvent(3);
+        }
+
+        public override eEventType getEventType()
+        {
+            return (eEventType.ETGeneralEvent);
+        }
+    }
+}

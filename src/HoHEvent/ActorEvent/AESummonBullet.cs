@@ -45,6 +45,11 @@ namespace HoHEvent.ActorEvent
             m_NewXAccel = a_NewXAccel;
             m_NewYAccel = a_NewYAccel;
         }
+        public AESummonBullet(float a_ActivationSec, Vector2 a_StartPos, float a_SummonTime, float a_NewXSpeed, float a_NewYSpeed, float a_NewXVel, float a_NewYVel, float a_NewXAccel, float a_NewYAccel, float a_Rotation)
+            : this( a_ActivationSec, a_StartPos, a_SummonTime, a_NewXSpeed, a_NewYSpeed, a_NewXVel, a_NewYVel, a_NewXAccel, a_NewYAccel )
+        {
+            // a_Rotation is taken but never stored.
+        }
 
         //---------------------------------------------------------------------------------
         public override void RunEvent(GameObject a_Host)

@@ -61,10 +61,11 @@ public class GameManager : MonoBehaviour {
 		// below its bottom edge. With the defaults that is x = (-26 + 10.25) / 2 - 1 = -8.875 and
 		// y = -25.25.
 		Instantiate(gpF_Player, new Vector3((c_fLeftPlayfieldEdge + c_fRightPlayfieldEdge) / 2f - 1.0f, c_fBottomPlayfieldEdge - 6f, c_fPlayfieldDepthLevel), transform.rotation);
+		Instantiate(pF_BackgroundManager, transform.position, transform.rotation);
 
 		// LoadEvent resets the event clock to zero after loading, so the first event's spawn times
 		// count from this point.
-		LoadEvent(0);
+		LoadEvent(1);
 		
 		ChangeBGM(2);
 	}

@@ -232,11 +232,11 @@ public class GameManager : MonoBehaviour {
 				Enemy.m_fMaxLifeSpan = EnemyToBeSpawned.getLifeSpan();
 				Enemy.UpdateSpeedVariables(EnemyToBeSpawned.getXSpeed(), EnemyToBeSpawned.getYSpeed(), EnemyToBeSpawned.getXVel(), EnemyToBeSpawned.getYVel(), EnemyToBeSpawned.getXAccel(), EnemyToBeSpawned.getYAccel());
 				Enemy.AbsorbList(EnemyToBeSpawned.getList());
-				// The comparison and the offset both use the stage clock, not the event clock used
-				// for the trigger above. The offset is always negative. For example, spawn time 3
-				// with stage time 3.02 passes -0.02.
-				if(EnemyToBeSpawned.getSpawnTime() < f_StageTimePosInSec)
-					Enemy.UpdateEnemyTimer(EnemyToBeSpawned.getSpawnTime() - f_StageTimePosInSec);
+				// The comparison and the offset use the event clock, as the trigger above does. The
+				// offset is the frame's overshoot. For example, spawn time 3 with event time 3.02
+				// passes -0.02.
+				if(EnemyToBeSpawned.getSpawnTime() < f_EventTimePosInSec)
+					Enemy.UpdateEnemyTimer(EnemyToBeSpawned.getSpawnTime() - f_EventTimePosInSec);
 				// Removal must stay directly before the break, for the same enumerator reason as
 				// in CheckGeneralEventTriggers.
 				l_EnemyList.Remove(EnemyToBeSpawned);

@@ -4,6 +4,7 @@ using UnityEngine;
 using Actors.Player;
 using Actors.EnemyNameSpace;
 using HoHBullet;
+using PowerUp;
 
 public static class GameScene
 {
@@ -53,6 +54,9 @@ public static class GameScene
         background.pF_Background.AddComponent<MeshRenderer>();
         background.pF_Spark = new GameObject("Spark").MakePrefab();
         background.pF_Spark.AddComponent<BackgroundSpark>();
+
+        game.pF_PowerUp = Body("PowerUp", "Powerup", 0.75f);
+        game.pF_PowerUp.AddComponent<cPowerUp>();
         return game;
     }
 

@@ -5,6 +5,7 @@ using Actors.EnemyNameSpace;
 using HoHBullet;
 using System.Collections.Generic;
 using HoHEvent.GeneralEvent;
+using PowerUp;
 
 public class GameManager : MonoBehaviour {
 	private const int c_iNumPitches = 8;
@@ -23,6 +24,7 @@ public class GameManager : MonoBehaviour {
 	public GameObject pF_Boss;
 	public GameObject pF_Pitch;
 	public GameObject pF_BackgroundManager;
+	public GameObject pF_PowerUp;
 	public GameObject pF_DialogueBox;
 	public GameObject pF_DialogueText;
 	public GameObject pF_BustLeft;
@@ -1020,7 +1022,11 @@ public class GameManager : MonoBehaviour {
 
 	public void GeneratePowerUp(Vector2 a_v2Pos, bool a_bEnemyDestroyed)
 	{
-
+		if(a_bEnemyDestroyed)
+		{
+			GameObject O_PowerUp = Instantiate(pF_PowerUp, new Vector3(a_v2Pos.x, a_v2Pos.y, c_fPlayfieldDepthLevel), transform.rotation) as GameObject;
+			O_PowerUp.GetComponent<cPowerUp>().StartUpPowerUp((ePowerUp)Random.Range(0, (int)ePowerUp.ePURapidFire + 1), 250);
+		}
 	}
 
 	public void LoadEvent(int a_EventID)

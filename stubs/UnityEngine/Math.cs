@@ -149,5 +149,11 @@ namespace UnityEngine
         {
             return min + (float)source.NextDouble() * (max - min);
         }
+
+        // The top is left out, as in Unity.
+        public static int Range(int min, int max)
+        {
+            return source.Next(min, max);
+        }
     }
 }

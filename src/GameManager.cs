@@ -38,6 +38,7 @@ public class GameManager : MonoBehaviour {
 	
 	static int i_NumBulletsHitEnemy;
 	static int i_Score;
+	static int i_LivesLeft;
 	public static float f_StageTimePosInSec;  // Used for checking to see if you should load up the next wave.
 	static float f_EventTimePosInSec;  // Used for checking to see if a wave should spawn its enemies.
 	static float f_PrevFrameTimePos;   // Used for Left-Hand bullet firing, fires bullets between the previous time position and the current time position.
@@ -56,6 +57,7 @@ public class GameManager : MonoBehaviour {
 		f_PrevFrameTimePos = f_StageTimePosInSec;
 		i_Score = 0;
 		i_NumBulletsHitEnemy = 0;
+		i_LivesLeft = c_iNumStartingLives;
 		// Reset for the same reason. A stage left while events were paused would otherwise start
 		// with its queue frozen.
 		b_ReadGeneralEvents = true;
@@ -1012,6 +1014,10 @@ public class GameManager : MonoBehaviour {
 
 	public void PlayerLosesALife()
 	{
+		i_LivesLeft--;
+		// Losing the last life restarts the stage.
+		if(i_LivesLeft <= 0)
+			Application.LoadLevel(Application.loadedLevel);
 	}
 
 	public void AddToScore(int a_Points)

@@ -63,8 +63,8 @@ public class GameManager : MonoBehaviour {
 		b_ReadGeneralEvents = true;
 		// The player is placed one unit left of the playfield's horizontal middle and six units
 		// below its bottom edge. With the defaults that is x = (-26 + 10.25) / 2 - 1 = -8.875 and
-		// y = -25.25.
-		Instantiate(gpF_Player, new Vector3((c_fLeftPlayfieldEdge + c_fRightPlayfieldEdge) / 2f - 1.0f, c_fBottomPlayfieldEdge - 6f, c_fPlayfieldDepthLevel), transform.rotation);
+		// y = -25.25. From here on gpF_Player holds the live player rather than the prefab.
+		gpF_Player = Instantiate(gpF_Player, new Vector3((c_fLeftPlayfieldEdge + c_fRightPlayfieldEdge) / 2f - 1.0f, c_fBottomPlayfieldEdge - 6f, c_fPlayfieldDepthLevel), transform.rotation) as Player;
 		Instantiate(pF_BackgroundManager, transform.position, transform.rotation);
 
 		// LoadEvent resets the event clock to zero after loading, so the first event's spawn times

@@ -50,7 +50,7 @@ public class EventTests
     }
 
     [Fact]
-    public void GEClearAllBulletsAndGEClearAllEnemiesEachClearTheirOwn()
+    public void GEClearAllBulletsAndGEClearAllEnemiesEachClearTheirOwnAndGELoadEventLoadsTheEventItNames()
     {
         using Play play = new Play();
         play.LoadTestWave();
@@ -64,5 +64,8 @@ public class EventTests
         new GEClearAllEnemies().RunEvent(play.game.gameObject);
         play.Frames(1);
         Assert.DoesNotContain(Scene.objects, o => o.tag == "Enemy" || o.tag == "Boss");
+        new GELoadEvent("0").RunEvent(play.game.gameObject);
+        play.Seconds(3.1f);
+        Assert.Equal(new Vector3(-2f, 3f, 0f), Play.Where(play.Named("Enemy").Single()));
     }
 }

@@ -16,6 +16,7 @@ public class StageTests
         GameObject[] dialogue = { play.game.pF_DialogueBox, play.game.pF_DialogueText, play.game.pF_BustLeft, play.game.pF_BustRight };
         Assert.All(dialogue, shown => Assert.False(shown.renderer.enabled));
         Assert.Equal(new Vector3(-7.875f, -18.25f, 0f), Play.Where(Player.Instance.gameObject));
+        Assert.Same(Player.Instance, play.game.gpF_Player);
     }
 
     [Fact]

@@ -2,7 +2,8 @@ using UnityEngine;
 namespace HoHEvent.GeneralEvent
 {
     /// <summary>
-    /// Asks the host's GameManager to load an event; the host must carry a GameManager.
+    /// Asks the host's GameManager to load the event whose number the string holds; the host must
+    /// carry a GameManager.
     /// </summary>
     public class GELoadEvent : GeneralEvent
     {
@@ -16,7 +17,7 @@ namespace HoHEvent.GeneralEvent
         {
             GameManager GM;
             GM = a_Host.GetComponent<GameManager>() as GameManager;
-            GM.LoadEvent(3);
+            GM.LoadEvent(int.Parse(m_Event));
         }
 
         public override eEventType getEventType()

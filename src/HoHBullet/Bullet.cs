@@ -39,6 +39,10 @@ namespace HoHBullet
         /// Damage passed to the enemy on a hit.
         /// </summary>
         public int m_iBulletStrength = 1;
+        /// <summary>
+        /// Set by the first hit, since the bullet is removed only at the frame's end.
+        /// </summary>
+        private bool m_bSpent = false;
         
         
         
@@ -141,7 +145,7 @@ namespace HoHBullet
         {
             // Hostile bullets ignore every trigger here; contact with the player is not handled in
             // this class.
-            if( m_bFriendly)
+            if( m_bFriendly && !m_bSpent )
             {
                 if( a_CollidedObject.tag == "Enemy" || a_CollidedObject.tag == "Boss")
                     DestoryViaEnemy(a_CollidedObject);
@@ -233,12 +237,13 @@ namespace HoHBullet
         //---------------------------------------------------------------------------------
         private void DestoryViaEnemy( Collider a_CollidedObject )
         {
+            m_bSpent = true;
             //Updates miss ratio
             gO_GameManager.GetComponent<GameManager>().HitEnemyWithABullet();
             // The hit target must carry an Enemy component, or this call throws.
             a_CollidedObject.gameObject.GetComponent<Actors.EnemyNameSpace.Enemy>().InjureEnemey(m_iBulletStrength);
-            // The bullet is destroyed on its first hit, so it cannot pierce through to a second
-            // enemy.
+            // The bullet is destroyed on its first hit, and m_bSpent stops any other hit before
+            // the removal, so it cannot pierce through to a second enemy.
             Destroy(gameObject);
         }
         

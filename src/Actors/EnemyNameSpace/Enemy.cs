@@ -50,6 +50,9 @@ namespace Actors.EnemyNameSpace
 	
 		protected bool m_bLoadEvent = false;
 	
+		//Set by the hit that destroys the enemy, whose removal waits for the frame's end
+		private bool m_bDestroyed = false;
+	
 		//Initialize the class, when it is needed to an instance of the enemy is available
 		//Instantiate GameObject call/prefab call
 		void Awake ()
@@ -237,8 +240,10 @@ namespace Actors.EnemyNameSpace
 		public void InjureEnemey (int a_BulletStrength) {
 			m_iLifePoints -= a_BulletStrength;
 			// Any hit that leaves life at or below zero destroys the enemy, so overkill damage
-			// such as the player's 999 ram still works.
-			if (m_iLifePoints <= 0) {
+			// such as the player's 999 ram still works. Later hits before the removal destroy
+			// nothing again.
+			if (m_iLifePoints <= 0 && !m_bDestroyed) {
+				m_bDestroyed = true;
 				DestroyViaDestruction();
 			}
 		}

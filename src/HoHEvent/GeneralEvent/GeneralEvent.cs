@@ -1,12 +1,4 @@
 using UnityEngine;
-namespace HoHEvent
-{
-    public enum eEventType
-    {
-        ETGeneralEvent,
-        ETActorEvent,
-    }
-}
 
 namespace HoHEvent.GeneralEvent
 {

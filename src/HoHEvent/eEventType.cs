@@ -1,0 +1,9 @@
+using UnityEngine;
+namespace HoHEvent
+{
+    public enum eEventType
+    {
+        ETGeneralEvent,
+        ETActorEvent,
+    }
+}

@@ -7,10 +7,9 @@ namespace HoHEvent.GeneralEvent
 
         public override void RunEvent(GameObject a_Host)
         {
-            GameManager GM;
-            // The host must carry a GameManager; otherwise GM is null and the next call throws.
-            GM = a_Host.GetComponent<GameManager>() as GameManager;
-            GM.ClearAllEnemies();
+            // The host must carry a GameManager; otherwise GetComponent returns null and the call
+            // throws.
+            a_Host.GetComponent<GameManager>().ClearAllEnemies();
         }
 
         public override eEventType getEventType()

@@ -11,9 +11,7 @@ namespace HoHEvent.GeneralEvent
 
         public override void RunEvent(GameObject a_Host)
         {
-            GameManager GM;
-            GM = a_Host.GetComponent<GameManager>() as GameManager;
-            GM.ClearPlayfield();
+            a_Host.GetComponent<GameManager>().ClearPlayfield();
         }
 
         public override eEventType getEventType()

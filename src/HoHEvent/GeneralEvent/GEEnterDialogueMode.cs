@@ -7,10 +7,9 @@ namespace HoHEvent.GeneralEvent
 
         public override void RunEvent(GameObject a_Host)
         {
-            GameManager GM;
-            GM = a_Host.GetComponent<GameManager>() as GameManager;
-            // Host must have a GameManager; a missing one leaves GM null and this call throws.
-            GM.ActivateDialogueMode();
+            // Host must have a GameManager; a missing one makes GetComponent return null and this
+            // call throws.
+            a_Host.GetComponent<GameManager>().ActivateDialogueMode();
         }
 
         public override eEventType getEventType()

@@ -7,11 +7,9 @@ namespace HoHEvent.GeneralEvent
 
         public override void RunEvent(GameObject a_Host)
         {
-            GameManager GM;
-            GM = a_Host.GetComponent<GameManager>() as GameManager;
             // Counterpart to GEEnterDialogueMode; the host needs a GameManager or this throws a
             // NullReferenceException.
-            GM.DeactivateDialogueMode(); 
+            a_Host.GetComponent<GameManager>().DeactivateDialogueMode(); 
         }
 
         public override eEventType getEventType()

@@ -15,9 +15,7 @@ namespace HoHEvent.GeneralEvent
 
         public override void RunEvent(GameObject a_Host)
         {
-            GameManager GM;
-            GM = a_Host.GetComponent<GameManager>() as GameManager;
-            GM.LoadEvent(int.Parse(m_Event));
+            a_Host.GetComponent<GameManager>().LoadEvent(int.Parse(m_Event));
         }
 
         public override eEventType getEventType()

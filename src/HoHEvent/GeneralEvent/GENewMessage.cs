@@ -15,9 +15,7 @@ namespace HoHEvent.GeneralEvent
 
         public override void RunEvent(GameObject a_Host)
         {
-            GameManager GM;
-            GM = a_Host.GetComponent<GameManager>() as GameManager;
-            GM.ChangeDialogue(m_Message);
+            a_Host.GetComponent<GameManager>().ChangeDialogue(m_Message);
         }
 
         public override eEventType getEventType()

@@ -13,10 +13,7 @@ namespace HoHEvent.ActorEvent
         private Vector2 m_v2StartPos;
         private float m_ComeToLifeMoment;
         private float m_NewSpeed;
-        /// <summary>
-        /// Despite the name, the value is in radians.
-        /// </summary>
-        private float m_DegreeOffsetInRadians;
+        private float m_OffsetInRadians;
         
         public AESummonBulletAimPlayer(float a_ActivationSec, 
                               Vector2 a_StartPos, 
@@ -27,7 +24,7 @@ namespace HoHEvent.ActorEvent
             m_v2StartPos = a_StartPos;
             m_ComeToLifeMoment = a_SummonTime;
             m_NewSpeed = a_NewSpeed;
-            m_DegreeOffsetInRadians = a_OffsetInRadians;
+            m_OffsetInRadians = a_OffsetInRadians;
         }
 
         //---------------------------------------------------------------------------------
@@ -35,7 +32,7 @@ namespace HoHEvent.ActorEvent
         {
             // The four-argument SummonBullet overload is used here, and it works out the aim
             // itself.
-            a_Host.GetComponent<Enemy>().SummonBullet( m_v2StartPos, m_ComeToLifeMoment, m_NewSpeed, m_DegreeOffsetInRadians );
+            a_Host.GetComponent<Enemy>().SummonBullet( m_v2StartPos, m_ComeToLifeMoment, m_NewSpeed, m_OffsetInRadians );
         }
         //---------------------------------------------------------------------------------
         public override eEventType getEventType()
@@ -48,7 +45,7 @@ namespace HoHEvent.ActorEvent
         public override ActorEvent ReturnClone()
         {
             // The copy keeps the start position, wait time, speed and angle offset.
-            return new AESummonBulletAimPlayer(m_HostTimeTrigger, m_v2StartPos, m_ComeToLifeMoment, m_NewSpeed, m_DegreeOffsetInRadians );
+            return new AESummonBulletAimPlayer(m_HostTimeTrigger, m_v2StartPos, m_ComeToLifeMoment, m_NewSpeed, m_OffsetInRadians );
         }
     }
 }

@@ -110,7 +110,7 @@ namespace Actors.Player
 		/// <summary>
 		/// The f_CurrentFuel amount.
 		/// </summary>
-		private static float f_CurrentFuel = 1000.0f;
+		private static float f_CurrentFuel = c_fMaxElanVital;
 		
 		/// <summary>
 		/// Time.timeSinceLevelLoad of the last shot; autofire compares against it.
@@ -120,7 +120,7 @@ namespace Actors.Player
 		/// <summary>
 		/// The amount of lives remaining before the game ends.
 		/// </summary>
-		private static int i_CurrentLifeCount = 3;
+		private static int i_CurrentLifeCount = GameManager.c_iNumStartingLives;
 		
 		/// <summary>
 		/// The amount of fuel we consume per bullet.
@@ -200,7 +200,7 @@ namespace Actors.Player
 			f_XSpeed = 0.0f;
 			f_YSpeed = 0.0f;
 			f_PrevBulletFiredInSec = 0.0f;
-			i_CurrentLifeCount = 3;
+			i_CurrentLifeCount = GameManager.c_iNumStartingLives;
 			f_CurrentFuel = c_fMaxElanVital;
 			i_BulletsFired = 0;
 		}
@@ -275,9 +275,8 @@ namespace Actors.Player
 						// The current level indexes the threshold array, so going from level 1 to
 						// 2 takes m_SpeedLevelExp[1] = 13 pickups, then 31 more for level 3.
 						// Experience restarts at zero on each level-up and keeps counting once
-						// capped. The literal 5 matches c_iMaxSpeedLevel and keeps the index
-						// inside the array.
-						if (m_SpeedLevel < 5 && m_SpeedExperience >= m_SpeedLevelExp[m_SpeedLevel])
+						// capped. The cap keeps the index inside the array.
+						if (m_SpeedLevel < c_iMaxSpeedLevel && m_SpeedExperience >= m_SpeedLevelExp[m_SpeedLevel])
 						{
 							m_SpeedLevel++;
 							m_SpeedExperience = 0;
@@ -286,9 +285,8 @@ namespace Actors.Player
 						
 						case PowerUp.ePowerUp.ePUPower:
 						m_PowerExperience++;
-						// Same rule: from level 1, 10 pickups reach level 2. The cap of 8 matches
-						// c_iMaxPowerLevel.
-						if (m_PowerLevel < 8 && m_PowerExperience >= m_PowerLevelExp[m_PowerLevel])
+						// Same rule: from level 1, 10 pickups reach level 2.
+						if (m_PowerLevel < c_iMaxPowerLevel && m_PowerExperience >= m_PowerLevelExp[m_PowerLevel])
 						{
 							m_PowerLevel++;
 							m_PowerExperience = 0;
@@ -297,7 +295,7 @@ namespace Actors.Player
 						
 						case PowerUp.ePowerUp.ePUGraze:
 						m_GrazeExperience++;
-						if (m_GrazeLevel < 5 && m_GrazeExperience >= m_GrazeLevelExp[m_GrazeLevel])
+						if (m_GrazeLevel < c_iMaxGrazeLevel && m_GrazeExperience >= m_GrazeLevelExp[m_GrazeLevel])
 						{
 							m_GrazeLevel++;
 							m_GrazeExperience = 0;
@@ -306,7 +304,7 @@ namespace Actors.Player
 						
 						case PowerUp.ePowerUp.ePURapidFire:
 						m_RapidFireExperience++;
-						if (m_RapidFireLevel < 6 && m_RapidFireExperience >= m_RapidFireLevelExp[m_RapidFireLevel])
+						if (m_RapidFireLevel < c_iMaxRapidFireLevel && m_RapidFireExperience >= m_RapidFireLevelExp[m_RapidFireLevel])
 						{
 							m_RapidFireLevel++;
 							m_RapidFireExperience = 0;

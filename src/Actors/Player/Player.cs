@@ -339,8 +339,8 @@ namespace Actors.Player
 			GUI.Label(new Rect(Screen.width * .75f, 150, 160, 20), "Lives:" + i_CurrentLifeCount.ToString());
 			GUI.Label(new Rect(Screen.width * .75f, 170, 160, 40), "Bullets Fired:\n" + i_BulletsFired.ToString());
 			// Pads to three integer digits and two decimals, so 87.5 shows as "087.50 / 1000".
-			string Bullets = string.Format("{0:000.00} / 1000", f_CurrentFuel);
-			GUI.Label(new Rect(Screen.width * .75f, 210, 160, 40), "Fuel:\n"  + Bullets);
+			string Fuel = string.Format("{0:000.00} / 1000", f_CurrentFuel);
+			GUI.Label(new Rect(Screen.width * .75f, 210, 160, 40), "Fuel:\n"  + Fuel);
 		}
 		
 		/// <summary>
@@ -587,10 +587,10 @@ namespace Actors.Player
 				//Spawn a bullet at our location
 				GameObject newBullet5 = (GameObject)Instantiate (pF_GOBulletPreFab, new Vector3(transform.position.x, transform.position.y + 2, p_fPlayfieldDepth), transform.rotation);		
 				newBullet5.renderer.material.SetColor("_Color", Color.white);
-				newBullet5.GetComponent<Bullet>().InitializeBullet(true, 24, 0, -44, -10, 24, c_fElanVitalPowerUp);
+				newBullet5.GetComponent<Bullet>().InitializeBullet(true, 24, 0, -44, -10, 24, 25);
 				newBullet5 = (GameObject)Instantiate (pF_GOBulletPreFab, new Vector3(transform.position.x, transform.position.y + 2, p_fPlayfieldDepth), transform.rotation);		
 				newBullet5.renderer.material.SetColor("_Color", Color.white);
-				newBullet5.GetComponent<Bullet>().InitializeBullet(true, -24, 0, 44, -10, -24, c_fElanVitalPowerUp);
+				newBullet5.GetComponent<Bullet>().InitializeBullet(true, -24, 0, 44, -10, -24, 25);
 				returnVal = 2;
 				break;	
 			}

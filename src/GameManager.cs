@@ -114,7 +114,7 @@ public class GameManager : MonoBehaviour {
 		CheckGeneralEventTriggers();
 		CheckEnemySpawning();
 
-		switch(gpF_Player.GetComponent<Player>().GetInputState())
+		switch(gpF_Player.GetInputState())
 		{
 		case e_InputStyle.eISGamePlay:
 			ReadGamePlayInput();

@@ -75,7 +75,7 @@ namespace HoHBullet
             // Only friendly shots play the firing sound.
             if( a_bFriendly  )
             {
-                GetComponent<AudioSource>().audio.Play();
+                GetComponent<AudioSource>().Play();
             } 
         }
         //---------------------------------------------------------------------------------
@@ -99,7 +99,7 @@ namespace HoHBullet
             
             if( a_bFriendly  )
             {
-                GetComponent<AudioSource>().audio.Play();
+                GetComponent<AudioSource>().Play();
             } 
         }
         //---------------------------------------------------------------------------------
@@ -126,7 +126,7 @@ namespace HoHBullet
 
             if( a_bFriendly  )
             {
-                GetComponent<AudioSource>().audio.Play();
+                GetComponent<AudioSource>().Play();
             } 
         }
         

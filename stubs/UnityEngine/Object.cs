@@ -54,7 +54,6 @@ namespace UnityEngine
         public Transform transform => gameObject.transform;
         public string tag => gameObject.tag;
         public Renderer renderer => GetComponent<Renderer>();
-        public AudioSource audio => GetComponent<AudioSource>();
         public ParticleSystem particleSystem => GetComponent<ParticleSystem>();
 
         public T GetComponent<T>() where T : Component

@@ -473,7 +473,7 @@ namespace Actors.Player
 			//Make the body disappear
 			Instance.gameObject.renderer.enabled = false;
 			pF_PhantomBody.renderer.enabled = false;
-			Instance.GetComponent<AudioSource>().audio.Play();
+			Instance.GetComponent<AudioSource>().Play();
 		
 			//Subtract 1 from our life count
 			i_CurrentLifeCount--;
